@@ -9,7 +9,7 @@ namespace GooglePlayGames
 {
 	public class PlayGamesPlatform
 	{
-		public static PlayGamesPlatform Instance { get; } = new PlayGamesPlatform();
+		public static PlayGamesPlatform Instance { get; private set; } = new PlayGamesPlatform();
 		bool signedIn;
 		readonly Dictionary<string, long> best = new Dictionary<string, long>();
 
