@@ -35,6 +35,7 @@ public static partial class Host
 	{
 		loaded = false;
 		Engine.Frame(FrameTime);
+		Input.heldKeys.Clear();
 		if (loaded) Frame();
 	}
 
@@ -82,11 +83,11 @@ public static partial class Host
 		Frame();
 	}
 
+	// The key is held for one frame.
 	public static void Key(KeyCode key)
 	{
 		Input.heldKeys.Add(key);
 		Frame();
-		Input.heldKeys.Remove(key);
 	}
 
 	public static void Command(string line)

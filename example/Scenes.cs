@@ -259,7 +259,7 @@ public static partial class Host
 		{
 			GameObject zone = Obj(zones[i], null, (i - 1) * 0.5f, -3, 1);
 			zone.tag = zones[i];
-			Solid(zone, 0.6f, 4, 0.4f, true);
+			Solid(zone, 0.4f, 4, 0.4f, true);
 			zone.AddComponent<colDetectionforAnimation>();
 		}
 		Solid(Obj("leftControl", null, -3, 0, -8), 2, 2, 1);
@@ -294,6 +294,22 @@ public static partial class Host
 
 	static void Mission(int n)
 	{
+		// The congrats box starts first, so that its Start submits the score saved by the last run.
+		GameObject congrats = Box("congratesbox");
+		Complete complete = congrats.AddComponent<Complete>();
+		congrats.AddComponent<eventwork>();
+		complete.scorecomplete = Label("complete score", congrats);
+		complete.AccountName = Complete.AccountValue.google;
+		Label("CoinValue", congrats);
+		Button("Next", congrats, complete.Next);
+		Button("Replay", congrats, complete.Replay);
+		Button("Home", congrats, complete.Home);
+		Button("Leaderboard", congrats, complete.LeaderBoard);
+		Button("More games", congrats, complete.M0reGame);
+		Button("Watch video", congrats, complete.WatchVedio);
+		Button("Invite", congrats, complete.fInvite);
+		Button("Share", congrats, complete.fshare);
+
 		GameObject cam = MainCamera();
 		Field(null);
 		Pause();
@@ -323,21 +339,6 @@ public static partial class Host
 		h.hintblack = Sprite("hint black", null, false);
 		Button("Got it", helpPanel, h.FirstHelp);
 		Button("Got it 2", help2, h.SecondHelp);
-
-		GameObject congrats = Box("congratesbox");
-		Complete complete = congrats.AddComponent<Complete>();
-		congrats.AddComponent<eventwork>();
-		complete.scorecomplete = Label("complete score", congrats);
-		complete.AccountName = Complete.AccountValue.google;
-		Label("CoinValue", congrats);
-		Button("Next", congrats, complete.Next);
-		Button("Replay", congrats, complete.Replay);
-		Button("Home", congrats, complete.Home);
-		Button("Leaderboard", congrats, complete.LeaderBoard);
-		Button("More games", congrats, complete.M0reGame);
-		Button("Watch video", congrats, complete.WatchVedio);
-		Button("Invite", congrats, complete.fInvite);
-		Button("Share", congrats, complete.fshare);
 
 		int target = targets[Math.Min(n, 40) - 1];
 		if (n <= 30)
