@@ -30,11 +30,11 @@ public class Complete : MonoBehaviour
         {
             // The score read here was stored by an earlier run of Update, because Update has not
             // run yet at Start.
-            _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + missionBallGenerate.myscene), "LEADERBOARD_ID_PLACEHOLDER");
+            _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + missionBallGenerate.myscene), GPGSIds.leaderboard_stickman_heroes_soccer_game);
         }
         else if (one.missionNo >= 30)  
         {
-            _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + SurvivalModeBall.myscene), "LEADERBOARD_ID_PLACEHOLDER");
+            _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + SurvivalModeBall.myscene), GPGSIds.leaderboard_stickman_heroes_soccer_game);
         }
         // The scene must contain an object named CoinValue with a UILabel; otherwise Update throws
         // on every frame.
@@ -184,7 +184,7 @@ public class Complete : MonoBehaviour
         //leaderboard 
         print("this is leader board");
         missionOpen();
-        _GoogleService.ShowLeaderBoard("LEADERBOARD_ID_PLACEHOLDER");
+        _GoogleService.ShowLeaderBoard(GPGSIds.leaderboard_stickman_heroes_soccer_game);
     }
 
 

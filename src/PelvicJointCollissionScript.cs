@@ -41,8 +41,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
         // deathcount starts at 5 and only falls, by one per shoe hit, so each character tag's
         // death threshold below is read against this starting value.
         deathcount = 5;
-        // The active scene name is compared with "shop 1" here, but Update compares with "shop",
-        // so a scene named "shop 1" skips these lookups yet still runs the label code in Update.
+        // The shop, "shop 1", has no sound or life label; Update skips it too.
         if (SceneManager.GetActiveScene().name != "shop 1")
         {
             audiosource = GameObject.Find("eventSound").GetComponent<AudioSource>();
@@ -57,7 +56,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
     // Update is called once per frame
     void Update()
     {
-        if (SceneManager.GetActiveScene().name != "shop")
+        if (SceneManager.GetActiveScene().name != "shop 1")
         {
             if (transform.root.tag == "player2")
             {

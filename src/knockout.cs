@@ -76,7 +76,7 @@ public class knockout : MonoBehaviour {
 		myscene = currentscene.name;
 
 		//delet this key if alreay that value exist bcz it none
-		PlayerPrefs.DeleteKey ("SCORE" + missionBallGenerate.myscene);
+		PlayerPrefs.DeleteKey ("SCORE" + myscene);
 
 
 

@@ -77,7 +77,7 @@ public class menuScript : MonoBehaviour
 
 	public void LeaderBoard()
 	{
-		_GoogleService.ShowLeaderBoard ("YOUR_LEADERBOARD_ID");
+		_GoogleService.ShowLeaderBoard (GPGSIds.leaderboard_stickman_heroes_soccer_game);
 	}
 
 

@@ -16,6 +16,8 @@ public class miniGAmeInstantiation : MonoBehaviour {
 	private bool _forcoroutine;
 	void Start () {
 		_forcoroutine = true;
+		// A lost round leaves the static stop flag set; a new round clears it.
+		minigameBal._stopRotation = false;
 	}
 	
 	// Update is called once per frame

@@ -24,7 +24,7 @@ public class minigameBal : MonoBehaviour {
 		if (myBar.fillAmount <= 0f) {
 
 			Destroy (gameObject);
-			// _stopRotation is static and never reset here, so it stays set for later rounds.
+			// _stopRotation is static; the next round's miniGAmeInstantiation.Start clears it.
 			_stopRotation = true;
 
 			GameObject.Find("fail").GetComponent<Animator>().SetTrigger("down");
