@@ -53,5 +53,26 @@ public abstract class Launch
 
 	protected static string Text(string label) { return Get<UILabel>(label).text; }
 
+	// A returning player (help seen, every card of pack 1 open) goes from the menu to a card of a
+	// mission pack; packs 5 and 6 are reached through the same card page.
+	protected static void ToMission(int mode, int card, bool helpSeen = true)
+	{
+		Play("wait 3", "set missionmode1 10", "click Play", "click Mission");
+		if (helpSeen) Play("set help 1", "set help1 1", "set help4 1");
+		Card(mode, card);
+	}
+
+	// From the pack page through pack 1's card page, where every card is open, to a card.
+	protected static void Card(int mode, int card)
+	{
+		Play("click pack 1", "set mode " + mode, "click mission " + card);
+	}
+
+	// A ball from the mission's own prefabs, kicked from the spot where rivals kick.
+	protected static GameObject Kick(GameObject prefab, float x = 0, float y = -4, float z = 6)
+	{
+		return UnityEngine.Object.Instantiate(prefab, new Vector3(x, y, z), Quaternion.identity);
+	}
+
 	protected static string Scene { get { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } }
 }
