@@ -78,7 +78,6 @@ namespace UnityEngine
 			Engine.all.Add(this);
 		}
 
-		public GameObject gameObject { get { return this; } }
 		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool InScene { get { return !destroyed && !transform.root.gameObject.prefab; } }
 		internal bool Live { get { return InScene && activeInHierarchy; } }
