@@ -113,14 +113,15 @@ public static partial class Host
 		}
 	}
 
-	// Lists what a player sees: labels, sprites, buttons, animators' last triggers and sound.
+	// Lists what a player sees: boxes and spawned objects where they are, labels, sprites, buttons,
+	// animators' last triggers and sound.
 	public static void Show()
 	{
 		Engine.Log("scene: " + SceneManager.GetActiveScene().name);
 		foreach (GameObject g in Engine.all.Where(g => g.Live).ToList())
 		{
 			var parts = new List<string>();
-			if (g.transform.parent == null && g.transform.childCount > 0 && g.transform.position != Vector3.zero) parts.Add("at " + g.transform.position);
+			if (g.transform.parent == null && (g.transform.childCount > 0 || g.name.EndsWith("(Clone)")) && g.transform.position != Vector3.zero) parts.Add("at " + g.transform.position);
 			foreach (Component c in g.components)
 			{
 				switch (c)
