@@ -78,7 +78,7 @@ namespace UnityEngine
 			Engine.all.Add(this);
 		}
 
-		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		internal bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		internal bool InScene { get { return !destroyed && !transform.root.gameObject.prefab; } }
 		internal bool Live { get { return InScene && activeInHierarchy; } }
 
