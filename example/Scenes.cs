@@ -294,7 +294,6 @@ public static partial class Host
 
 	static void Mission(int n)
 	{
-		// The congrats box starts first, so that its Start submits the score saved by the last run.
 		GameObject congrats = Box("congratesbox");
 		Complete complete = congrats.AddComponent<Complete>();
 		congrats.AddComponent<eventwork>();

@@ -25,20 +25,26 @@ public class Complete : MonoBehaviour
     void Start()
     {
         myscene = SceneManager.GetActiveScene();
+        // The scene must contain an object named CoinValue with a UILabel; otherwise Update throws
+        // on every frame.
+        coinno = GameObject.Find("CoinValue").GetComponent<UILabel>();
+    }
+
+    /// <summary>
+    /// The slide-down clip's animation event: the box is down, so the score that Update has stored
+    /// is this run's, and it goes to the leaderboard.
+    /// </summary>
+    void coinCollection()
+    {
         // Mission 30 matches this branch, so the else-if only ever handles numbers above 30.
         if (one.missionNo <= 30)
         {
-            // The score read here was stored by an earlier run of Update, because Update has not
-            // run yet at Start.
             _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + missionBallGenerate.myscene), GPGSIds.leaderboard_stickman_heroes_soccer_game);
         }
         else if (one.missionNo >= 30)  
         {
             _GoogleService.SubmitScore(PlayerPrefs.GetInt("SCORE" + SurvivalModeBall.myscene), GPGSIds.leaderboard_stickman_heroes_soccer_game);
         }
-        // The scene must contain an object named CoinValue with a UILabel; otherwise Update throws
-        // on every frame.
-        coinno = GameObject.Find("CoinValue").GetComponent<UILabel>();
     }
     void Update()
     {

@@ -183,13 +183,14 @@ public class MissionTests : Launch
 	public void Complete_buttons_link_share_and_replay_and_the_menu_board_shows_the_submitted_best()
 	{
 		ToMission(1, 1);
-		Play("wait 20", "click More games", "click Watch video", "click Invite", "click Share");
+		Play("wait 20");
+		Assert.Contains("Play Games: score 10 reported to " + GPGSIds.leaderboard_stickman_heroes_soccer_game, Log);
+		Play("click More games", "click Watch video", "click Invite", "click Share");
 		Assert.Contains("URL opened: https://play.google.com/store/apps/developer?id=Sample+Studio", Log);
 		Assert.Contains("Unity Ads: showing rewardedVideo", Log);
 		Assert.Contains("invite", Log);
 		Play("click Replay");
 		Assert.Contains("AdMob: interstitial shown", Log);
-		Assert.Contains("Play Games: score 10 reported to " + GPGSIds.leaderboard_stickman_heroes_soccer_game, Log);
 		Play("click Leaderboard", "click pause", "click pause Home", "click Leaderboard");
 		Assert.EndsWith("Play Games: leaderboard " + GPGSIds.leaderboard_stickman_heroes_soccer_game + ", best 10", Log.TrimEnd());
 	}
