@@ -115,30 +115,30 @@ public class Complete : MonoBehaviour
             else if (one.missionNo == 34)
             {
                 // For 34, 36, 38 and 40 the comparison is <=, so the lower value is kept as best.
-                // A best score that was never saved reads 0, so a positive score is never stored
-                // over it.
-                if ((PlayerPrefs.GetInt("SCOREzaved_34")) <= (PlayerPrefs.GetInt("BESTSCOREzaved_34")))
+                // A best score that was never saved reads as the highest int, so the first score
+                // is stored.
+                if ((PlayerPrefs.GetInt("SCOREzaved_34")) <= (PlayerPrefs.GetInt("BESTSCOREzaved_34", int.MaxValue)))
                 {
                     PlayerPrefs.SetInt("BESTSCOREzaved_34", PlayerPrefs.GetInt("SCOREzaved_34"));
                 }
             }
             else if (one.missionNo == 36)
             {
-                if (PlayerPrefs.GetInt("SCOREzaved_36") <= PlayerPrefs.GetInt("BESTSCOREzaved_36"))
+                if (PlayerPrefs.GetInt("SCOREzaved_36") <= PlayerPrefs.GetInt("BESTSCOREzaved_36", int.MaxValue))
                 {
                     PlayerPrefs.SetInt("BESTSCOREzaved_36", PlayerPrefs.GetInt("SCOREzaved_36"));
                 }
             }
             else if (one.missionNo == 38)
             {
-                if (PlayerPrefs.GetInt("SCOREzaved_38") <= PlayerPrefs.GetInt("BESTSCOREzaved_38"))
+                if (PlayerPrefs.GetInt("SCOREzaved_38") <= PlayerPrefs.GetInt("BESTSCOREzaved_38", int.MaxValue))
                 {
                     PlayerPrefs.SetInt("BESTSCOREzaved_38", PlayerPrefs.GetInt("SCOREzaved_38"));
                 }
             }
             else if (one.missionNo == 40)
             {
-                if (PlayerPrefs.GetInt("SCOREzaved_40") <= PlayerPrefs.GetInt("BESTSCOREzaved_40"))
+                if (PlayerPrefs.GetInt("SCOREzaved_40") <= PlayerPrefs.GetInt("BESTSCOREzaved_40", int.MaxValue))
                 {
                     PlayerPrefs.SetInt("BESTSCOREzaved_40", PlayerPrefs.GetInt("SCOREzaved_40"));
                 }

@@ -109,6 +109,8 @@ public class SurvivalModeBall : MonoBehaviour {
         // In missions 34, 36, 38 and 40 the score label counts down from the target toward 0,
         // instead of counting up toward it.
         if (one.missionNo == 34 || one.missionNo == 36 || one.missionNo==38 || one.missionNo==40) {
+            // The popups store altermission from the first frame, so it starts at this target too.
+            altermission = TargetScore;
             Scorelebel.text = TargetScore.ToString();
             targetscorelebel.text = "/ 0";
         }

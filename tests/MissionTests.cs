@@ -198,13 +198,12 @@ public class MissionTests : Launch
 	[Fact]
 	public void Best_scores_keep_the_higher_or_for_count_downs_the_lower()
 	{
-		Play("set BESTSCOREzaved_34 58");
 		ToMission(4, 4, helpSeen: false);
-		Assert.Equal(0, PlayerPrefs.GetInt("BESTSCOREzaved_34"));
+		Assert.Equal(60, PlayerPrefs.GetInt("BESTSCOREzaved_34"));
 		Kick(Get<SurvivalModeBall>("Main Camera").skull);
 		Play("wait 2");
 		Assert.Equal(55, PlayerPrefs.GetInt("SCOREzaved_34"));
-		Assert.Equal(0, PlayerPrefs.GetInt("BESTSCOREzaved_34"));
+		Assert.Equal(55, PlayerPrefs.GetInt("BESTSCOREzaved_34"));
 
 		Play("set BESTSCORE01 3", "click Back", "set mode 1", "click mission 1");
 		Kick(Generator.white);
