@@ -114,8 +114,8 @@ public class Fail : MonoBehaviour {
     public void MissionPage()
     {
         print("MissionPage");
-        // FailCount is not incremented here, so this check depends on the count left by Retey or
-        // Home.
+        // Counted like Retey and Home, so the ad shows on every second counted press.
+        FailCount++;
         if (FailCount % 2 == 0)
         {
             AdMobManager._AdMobInstance.showInterstitial();
@@ -125,7 +125,6 @@ public class Fail : MonoBehaviour {
         PlayerPrefs.SetInt("draviza", SurvivalModeBall.altermission);
         print("draviza value   " + PlayerPrefs.GetInt("draviza"));
         
-        AdMobManager._AdMobInstance.showInterstitial();
         pause.stoppause = false;
         SceneManager.LoadScene("one");
         print("jjjjjjjjjjjjj34   " + PlayerPrefs.GetInt("SCORE34"));

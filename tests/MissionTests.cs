@@ -38,8 +38,10 @@ public class MissionTests : Launch
 		Assert.Contains("AdMob: interstitial shown", Log);
 		Play("click fail Watch video");
 		Assert.Contains("rewarded video ended: Finished", Log);
+		int shown = Log.Split("interstitial shown").Length;
 		Play("click Mission page");
 		Assert.Equal("one", Scene);
+		Assert.Equal(shown, Log.Split("interstitial shown").Length);
 	}
 
 	[Fact]
