@@ -205,9 +205,7 @@ public class knockout : MonoBehaviour {
 					
 						
 
-							// Two balls are instantiated, but only the second is kept in myball1
-							// and counted.
-							myball1 = Instantiate (ballprefab [Random.Range (0, ballprefab.Count)], new Vector3 (0, -4, 6), Quaternion.identity);
+							// One ball per ready signal, kept in myball1 and counted below.
 
 					
 					

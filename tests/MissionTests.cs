@@ -88,6 +88,12 @@ public class MissionTests : Launch
 		Play("wait 1");
 		Assert.True(GameObject.Find("knockout target").transform.position.x > x);
 		Assert.Equal("0", Text("score"));
+		// A rival's ready signal spawns one ball.
+		RivalInstatiateScript._BallReady = true;
+		Play("wait 0.1");
+		Object.Destroy(GameObject.Find("white ball(Clone)") ?? GameObject.Find("bronze ball(Clone)"));
+		Play("wait 0.1");
+		Assert.Null(GameObject.Find("white ball(Clone)") ?? GameObject.Find("bronze ball(Clone)"));
 	}
 
 	[Fact]
