@@ -132,18 +132,17 @@ public class SurvivalModeBall : MonoBehaviour {
         }
         
         PrefabsGenerate();
-        // Time-out has priority over game over, and the fail flag stops the result being judged
-        // again after a game over.
+        // Time-out has priority over game over, and the fail flag, set by either branch, stops
+        // the result being judged again.
         if (time <= 0 && !fail)
         {
 
-            // The time-out check runs again on every later frame; the _sounding flag keeps the
-            // sound from restarting.
+            fail = true;
             pause.stoppause = true;
             levelpass = true;
             missionCompleteComparision();
         }
-       else if (PelvicJointCollissionScript._forGameover)
+       else if (PelvicJointCollissionScript._forGameover && !fail)
         {
             audiosource.clip = levelsound;
             if (_sounding)

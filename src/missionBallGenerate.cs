@@ -41,6 +41,7 @@ public class missionBallGenerate : MonoBehaviour {
 	private GameObject objectforFail;
 	private Vector3 targetpos = new Vector3 (0, 0, -5);
 	public static bool popupfail;
+	private bool _failStarted;
 
 
 	//-----------sound-----------------
@@ -164,9 +165,9 @@ public class missionBallGenerate : MonoBehaviour {
 			PrefabsGenerate();
 			if(pause._forpause==false){
 				
-				// This runs every frame once the end condition holds, so the popup trigger and the
-				// fail coroutine start again each frame; _sounding keeps the level sound to a
-				// single play.
+				// This runs every frame once the end condition holds, so the popup trigger is set
+				// again each frame; _sounding keeps the level sound and _failStarted the fail
+				// coroutine to a single start.
 				if(temp==0||PelvicJointCollissionScript._forGameover)
 				{				
 					pause.stoppause= true;
@@ -184,7 +185,9 @@ public class missionBallGenerate : MonoBehaviour {
 					//-----------------------------------------------------
 					if(PelvicJointCollissionScript.Score < TargetScore){
 						black.enabled=true;
-						StartCoroutine(failcondition());
+						if(!_failStarted){
+							_failStarted=true;
+							StartCoroutine(failcondition());}
 
 					}
 					else{

@@ -19,6 +19,7 @@ public class ratiotest : MonoBehaviour
     public UISprite black;
     public GameObject objectforFail;
     public static bool popupfail;
+    private bool _failStarted;
 
     public static Scene currentscene;
     public static string myscene;
@@ -75,8 +76,10 @@ public class ratiotest : MonoBehaviour
             PelvicJointCollissionScript._forGameover = true;
             print("its Camera mmmm time" + PelvicJointCollissionScript._forGameover);
         }
-        if (PelvicJointCollissionScript._forGameover)
+        // The game-over flag stays set, so the popup slide starts on the first such frame only.
+        if (PelvicJointCollissionScript._forGameover && !_failStarted)
         {
+            _failStarted = true;
             StartCoroutine(failcondition());
             black.enabled = true;
         }

@@ -29,6 +29,7 @@ public class MissionTests : Launch
 		Generator.TargetScore = 100;
 		Play("wait 21");
 		Assert.Equal(new Vector3(0, -0.1f, 0), GameObject.Find("fail").transform.position);
+		Assert.Null(GameObject.Find("fail").GetComponent<iTween>());
 		Assert.True(missionBallGenerate.popupfail);
 		Assert.Equal("10", Text("fail score"));
 		Play("click Retry");
@@ -108,6 +109,7 @@ public class MissionTests : Launch
 		Play("wait 5");
 		Assert.Equal(new Vector3(0, 0, -5), GameObject.Find("Main Camera").transform.position);
 		Assert.Equal(Vector3.zero, GameObject.Find("fail").transform.position);
+		Assert.Null(GameObject.Find("fail").GetComponent<iTween>());
 		Assert.True(ratiotest.popupfail);
 	}
 
