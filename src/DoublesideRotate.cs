@@ -114,12 +114,12 @@ public class DoublesideRotate : MonoBehaviour
 
             if (RotateRight == true)
             {
-                transform.rotation = Quaternion.Euler(0, y, 0);
                 y = y + 2;
+                transform.rotation = Quaternion.Euler(0, y, 0);
 
                 // The yaw moves 2 degrees per frame, so a turn takes 36 frames to get from 0 to
-                // 72. The stop test relies on y starting at a multiple of 72 and the step of 2
-                // dividing 72 evenly.
+                // 72, and the carousel rests at the slot angle. The stop test relies on y starting
+                // at a multiple of 72 and the step of 2 dividing 72 evenly.
                 if (y % 72 == 0)
                 {
                     RotateRight = false;
@@ -129,8 +129,8 @@ public class DoublesideRotate : MonoBehaviour
 
             if (RotateLeft == true)
             {
-                transform.rotation = Quaternion.Euler(0, y, 0);
                 y = y - 2;
+                transform.rotation = Quaternion.Euler(0, y, 0);
 
                 // C# % keeps the sign of y, so negative values such as -72 also give 0 and stop
                 // the turn.
@@ -173,6 +173,7 @@ public class DoublesideRotate : MonoBehaviour
             _RotateControl = true;
            
             myparticle = Instantiate<GameObject>(shopSpark, new Vector3(0f, -0.94f, -2.58f), Quaternion.Euler(-90f,0f,0f));
+            Destroy(myparticle, 5f);
            
             RotateLeft = true;
             RotateRight = false;

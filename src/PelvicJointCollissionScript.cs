@@ -70,10 +70,10 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             }
             else if (transform.root.tag == "player3")
             {
-                // For player3 the label shows deathcount minus 2, so 5 gives "life 3", but it
-                // hides at deathcount 3, which is while "life 1" is shown.
+                // For player3 the label shows deathcount minus 2, so 5 gives "life 3", and it
+                // hides at 2, the value where the helmet is lost.
                 lifeshow.text = "life " + (deathcount - 2);
-                if (deathcount == 3)
+                if (deathcount == 2)
                 {
                     lifeshow.enabled = false;
                 }
@@ -81,9 +81,9 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             else if (transform.root.tag == "player4")
             {
                 // For player4 the label shows deathcount minus 1, so 5 gives "life 4", and it
-                // hides at 2, while "life 1" is shown.
+                // hides at 1, the value where the helmet is lost.
                 lifeshow.text = "life " + (deathcount - 1);
-                if (deathcount == 2)
+                if (deathcount == 1)
                 {
                     lifeshow.enabled = false;
                 }
@@ -211,8 +211,8 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                 if (col.gameObject.CompareTag("skull") == true)
                 {
 
-                    // A skull is never marked with ColEnterControl, so its later contacts can take
-                    // points again.
+                    // Marked like the scoring balls, so its later contacts take no points again.
+                    col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
                     col.gameObject.GetComponent<BallMovemnt>()._stopballcoltime = true;
 
                     col.gameObject.GetComponent<Rigidbody>().velocity = Vector3.forward * 15;//increasing speed of ball after hit
@@ -223,8 +223,9 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                 if (col.gameObject.CompareTag("shoes") == true)
                 {
                     print("shoes mmmmm");
-                    // Each shoe contact lowers deathcount by one, even when no branch below
-                    // matches the new value.
+                    // Each shoe lowers deathcount by one, even when no branch below matches the
+                    // new value; it is marked, so a later contact of the same shoe costs nothing.
+                    col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
                     deathcount--;
                     audiosource.clip = shoeshit;
                     audiosource.Play();
@@ -280,8 +281,6 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                             Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity) as GameObject;
                             Destroy(Helmateparticle, 2f);
                         }
-                        // In this death branch the shoe is not marked, so it can hit again and
-                        // push deathcount below 1.
                         if (deathcount == 1)
                         {
                             transform.root.rotation = Quaternion.Euler(0, 0, 0);

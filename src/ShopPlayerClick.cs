@@ -362,8 +362,7 @@ public class ShopPlayerClick : MonoBehaviour {
             {
                 print(" it is lock of 6 player");
                 // Character 6 costs 200 coins, and ownership and coins are tested in one
-                // condition. With too few coins the else-if below is false, so the store is never
-                // opened for this character and the click does nothing.
+                // condition; with too few coins the last branch drops the store, as for the others.
                 if (PlayerPrefs.GetInt("PLAYER6") == 0 && PlayerPrefs.GetInt("coin") >= 200)
                 {
                     PlayerPrefs.SetInt("PLAYER6", 1);
@@ -415,6 +414,12 @@ public class ShopPlayerClick : MonoBehaviour {
                         SceneManager.LoadScene(ratiotest.myscene);
                     }
                    
+                }
+                else if (!_shopdown)
+                {
+                    _shopdown = true;
+                    GameObject.Find("store").GetComponent<Animator>().SetTrigger("down");
+                    black.enabled = true;
                 }
             }
         }

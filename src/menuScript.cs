@@ -32,7 +32,7 @@ public class menuScript : MonoBehaviour
 
 		if (PlayerPrefs.GetInt ("_player1") == 0 && PlayerPrefs.GetInt ("_player2") == 0 &&
 			(PlayerPrefs.GetInt ("_player3") == 0 && PlayerPrefs.GetInt ("_player4") == 0 && PlayerPrefs.GetInt ("_player5") == 0)
-			&& (PlayerPrefs.GetInt ("PLAYER1") == 0 && PlayerPrefs.GetInt ("PLAYER2") == 0) && (PlayerPrefs.GetInt ("_player3") == 0 && PlayerPrefs.GetInt ("PLAYER4") == 0 && PlayerPrefs.GetInt ("PLAYER5") == 0)) {
+			&& (PlayerPrefs.GetInt ("PLAYER1") == 0 && PlayerPrefs.GetInt ("PLAYER2") == 0) && (PlayerPrefs.GetInt ("PLAYER3") == 0 && PlayerPrefs.GetInt ("PLAYER4") == 0 && PlayerPrefs.GetInt ("PLAYER5") == 0)) {
 	
 				
 			PlayerPrefs.SetInt ("_player1", 1);

@@ -41,7 +41,8 @@ public class miniGAmeInstantiation : MonoBehaviour {
 			// Taps are tested against colliders named "rightTap" and "leftTap" within 100 units.
 			if (Physics.Raycast (ray, out hit, 100.0f)) {
 
-				if(!pause._forpause)
+				// No pin is left to push once a round is lost.
+				if(!pause._forpause && myobject != null)
 					{
 				if (hit.collider.name == "rightTap") {
 

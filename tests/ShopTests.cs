@@ -27,13 +27,13 @@ public class ShopTests : Launch
 		Assert.Equal(new Vector3(6, 6, 6), carousel.GetChild(1).localScale);
 		Assert.True(carousel.GetChild(1).GetChild(6).gameObject.activeSelf);
 		Play("wait 2");
-		Assert.Equal(-70, carousel.rotation.eulerAngles.y);
+		Assert.Equal(-72, carousel.rotation.eulerAngles.y);
 		Play("click Rotate", "wait 1");
 		Assert.True(GameObject.Find("podium").transform.rotation.eulerAngles.y > 0);
 	}
 
 	[Fact]
-	public void Too_few_coins_drop_the_store_once_and_deduct_nothing_and_character_six_does_nothing()
+	public void Too_few_coins_drop_the_store_once_and_deduct_nothing()
 	{
 		Play("set coin 250");
 		ToMission(1, 1);
@@ -44,8 +44,8 @@ public class ShopTests : Launch
 		Assert.Equal("down", Get<Animator>("store").lastTrigger);
 		Assert.Equal(250, PlayerPrefs.GetInt("coin"));
 		Assert.Equal(0, PlayerPrefs.GetInt("PLAYER3"));
-		Play("click Close", "set coin 150", "click buy6");
-		Assert.Equal("up", Get<Animator>("store").lastTrigger);
+		Play("click Close", "click Back", "click mission 1", "set coin 150", "click Shop", "click buy6");
+		Assert.Equal("down", Get<Animator>("store").lastTrigger);
 		Assert.Equal("shop 1", Scene);
 		Assert.Equal(0, PlayerPrefs.GetInt("PLAYER6"));
 	}
