@@ -136,7 +136,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                 // Marking the ball first keeps further contacts with this ball from scoring again.
                 col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                 Destroy(HitParticle, 2f);
                 audiosource.clip = hitSound;
                 audiosource.Play();
@@ -155,7 +155,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             {
                 col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                 Destroy(HitParticle, 2f);
                 audiosource.clip = hitSound;
                 audiosource.Play();
@@ -170,7 +170,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             {
                 col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                 Destroy(HitParticle, 2f);
                 audiosource.clip = hitSound;
                 audiosource.Play();
@@ -185,17 +185,17 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             {
                 col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                 Destroy(HitParticle, 2f);
                 audiosource.clip = hitSound;
                 audiosource.Play();
 
                 // This gold effect is not given a lifetime, unlike the plain hit particle.
-                HitParticle = Instantiate(Goldparticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                HitParticle = Instantiate(Goldparticle, col.contacts[0].point, Quaternion.identity);
 
                 /////..........adding net crackers......on both side.................
-                goldblast1 = Instantiate(netcracers, new Vector3(-3f, -1.94f, 7.5f), Quaternion.Euler(-90f, 180, -180)) as GameObject;
-                goldblast2 = Instantiate(netcracers, new Vector3(3f, -1.94f, 7.5f), Quaternion.Euler(-90f, 180, -180)) as GameObject;
+                goldblast1 = Instantiate(netcracers, new Vector3(-3f, -1.94f, 7.5f), Quaternion.Euler(-90f, 180, -180));
+                goldblast2 = Instantiate(netcracers, new Vector3(3f, -1.94f, 7.5f), Quaternion.Euler(-90f, 180, -180));
                 /////.........................................                
                 col.gameObject.GetComponent<BallMovemnt>()._stopballcoltime = true;
 
@@ -236,7 +236,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                         {
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                             Destroy(HitParticle, 2f);
                             // The root is reset to upright before the death trigger, so the death
                             // animation starts from the center pose.
@@ -256,14 +256,14 @@ public class PelvicJointCollissionScript : MonoBehaviour {
 
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity);
                             Destroy(Helmateparticle, 2f);
                         }
                         if (deathcount == 2)
                         {
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                             Destroy(HitParticle, 2f);
                             transform.root.rotation = Quaternion.Euler(0, 0, 0);
                             _camControl = true;
@@ -278,7 +278,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                             Destroy(helmate);
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity);
                             Destroy(Helmateparticle, 2f);
                         }
                         if (deathcount == 1)
@@ -296,7 +296,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                             Destroy(helmate);
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity);
                             Destroy(Helmateparticle, 2f);
                         }
                         if (deathcount == 0)
@@ -314,7 +314,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                             Destroy(helmate);
                             col.gameObject.GetComponent<BallMovemnt>().ColEnterControl = true;
 
-                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity) as GameObject;
+                            Helmateparticle = Instantiate(helmatehit, col.contacts[0].point, Quaternion.identity);
                             Destroy(Helmateparticle, 2f);
                         }
                         if (deathcount == -1)

@@ -80,7 +80,7 @@ public class RivalInstatiateScript : MonoBehaviour {
         if (TotalRivals != 0)
         {
             yield return new WaitForSeconds(0);
-            Rivals = Instantiate(RivalsList[value], new Vector3(9, transform.position.y, 6), Quaternion.Euler(new Vector3(0, -90, 0))) as GameObject;
+            Rivals = Instantiate(RivalsList[value], new Vector3(9, transform.position.y, 6), Quaternion.Euler(new Vector3(0, -90, 0)));
             TotalRivals--;
             // Rivals are spawned from the six prefabs in turn, and the index wraps from 5 back to
             // 0.

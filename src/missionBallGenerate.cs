@@ -265,10 +265,10 @@ public class missionBallGenerate : MonoBehaviour {
 	void PrefabsGenerate(){
 		if(RivalInstatiateScript._BallReady && PelvicJointCollissionScript._forGameover == false && pause._forpause==false ){
 			if(ballprefab.Count>0){
-				RivalsParticle = Instantiate(myRivalsParticle, new Vector3 (0, -3, 6), Quaternion.identity) as GameObject;
+				RivalsParticle = Instantiate(myRivalsParticle, new Vector3 (0, -3, 6), Quaternion.identity);
 				// The list only holds kinds whose count is still above zero, so the random pick
 				// never spawns a kind that has run out.
-				myball=Instantiate(ballprefab[Random.Range(0, ballprefab.Count)], new Vector3 (0, -4, 6), Quaternion.identity) as GameObject;	
+				myball=Instantiate(ballprefab[Random.Range(0, ballprefab.Count)], new Vector3 (0, -4, 6), Quaternion.identity);	
 				RivalInstatiateScript._BallReady = false;
 			
 			}
