@@ -117,7 +117,7 @@ public class Complete : MonoBehaviour
                 // For 34, 36, 38 and 40 the comparison is <=, so the lower value is kept as best.
                 // A best score that was never saved reads as the highest int, so the first score
                 // is stored.
-                if ((PlayerPrefs.GetInt("SCOREzaved_34")) <= (PlayerPrefs.GetInt("BESTSCOREzaved_34", int.MaxValue)))
+                if (PlayerPrefs.GetInt("SCOREzaved_34") <= PlayerPrefs.GetInt("BESTSCOREzaved_34", int.MaxValue))
                 {
                     PlayerPrefs.SetInt("BESTSCOREzaved_34", PlayerPrefs.GetInt("SCOREzaved_34"));
                 }

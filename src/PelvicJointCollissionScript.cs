@@ -92,7 +92,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
             {
                 // For player5 the label shows the raw deathcount, so 5 gives "life 5", and it
                 // hides at 0.
-                lifeshow.text = "life " + (deathcount);
+                lifeshow.text = "life " + deathcount;
                 if (deathcount == 0)
                 {
                     lifeshow.enabled = false;

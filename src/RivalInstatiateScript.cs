@@ -9,7 +9,7 @@ public class RivalInstatiateScript : MonoBehaviour {
     int TotalRivals = 0;
     int value;
     int count;
-    private List<GameObject> RivalsList = new System.Collections.Generic.List<GameObject>();
+    private List<GameObject> RivalsList = new List<GameObject>();
     Coroutine mycor = null;
     // Use this for initialization
     void Start()

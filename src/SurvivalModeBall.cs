@@ -182,7 +182,7 @@ public class SurvivalModeBall : MonoBehaviour {
                 // 0, so hits that score below zero move it toward 0.
                 TargetScore = TargetScore + PelvicJointCollissionScript.Score;
                 PelvicJointCollissionScript.Score = 0;
-                altermission = (TargetScore);
+                altermission = TargetScore;
                 Scorelebel.text = altermission.ToString();
                 PelvicJointCollissionScript._ScoreControl = false;
             }

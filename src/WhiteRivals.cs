@@ -19,10 +19,8 @@ public class WhiteRivals : MonoBehaviour {
             transform.position = Vector3.MoveTowards(transform.position, Targetpos, Time.deltaTime * 2);
             if (transform.position == Targetpos && !_HitDone && myvalue == 0)
             {
-                {
-                    GetComponent<Animator>().SetTrigger("hit");
-                    _HitDone = true;
-                }
+                GetComponent<Animator>().SetTrigger("hit");
+                _HitDone = true;
             }
 
             // After the hit the target moves to x -8. The ball is released exactly once, and

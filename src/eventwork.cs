@@ -45,7 +45,7 @@ public class eventwork : MonoBehaviour {
 		// under target give nothing.
 		if (value > missionBallGenerate.TargetStore) {
 
-			int score = (value - missionBallGenerate.TargetStore);
+			int score = value - missionBallGenerate.TargetStore;
 
 			PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score);
 
@@ -66,8 +66,7 @@ public class eventwork : MonoBehaviour {
 				// e.g. -15 gives 15 coins.
 				if(value < 0)
 					{
-					int score_1 = -value;
-					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score_1);
+					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - value);
 
 
 					}
@@ -78,8 +77,7 @@ public class eventwork : MonoBehaviour {
 
 				if(value < 0)
 				{
-					int score_1 = -value;
-					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score_1);
+					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - value);
 
 
 				}
@@ -90,8 +88,7 @@ public class eventwork : MonoBehaviour {
 
 				if(value < 0)
 				{
-					int score_1 = -value;
-					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score_1);
+					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - value);
 
 
 				}
@@ -102,8 +99,7 @@ public class eventwork : MonoBehaviour {
 
 				if(value < 0)
 				{
-					int score_1 = -value;
-					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") + score_1);
+					PlayerPrefs.SetInt("coin", PlayerPrefs.GetInt("coin") - value);
 
 
 				}
@@ -122,7 +118,7 @@ public class eventwork : MonoBehaviour {
 				// missionBallGenerate.
 				if (value > SurvivalModeBall.TargetStore) { 
 
-					int score = (value - SurvivalModeBall.TargetStore);
+					int score = value - SurvivalModeBall.TargetStore;
 
 					PlayerPrefs.SetInt ("coin", PlayerPrefs.GetInt ("coin") + score);
 

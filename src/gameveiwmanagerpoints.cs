@@ -14,7 +14,7 @@ public class gameveiwmanagerpoints : MonoBehaviour {
 	void Update () {
 	
 		// Refreshed every frame from the shared static score.
-		scorelebel.text = string.Empty + PelvicJointCollissionScript.Score.ToString();
+		scorelebel.text = PelvicJointCollissionScript.Score.ToString();
 
 	}
 }

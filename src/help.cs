@@ -53,7 +53,7 @@ public class help : MonoBehaviour
 
 		// Key "help" is 0 until the first help has been shown, so it appears only once per
 		// install.
-		if (!(PlayerPrefs.GetInt ("help") != 0)) {
+		if (PlayerPrefs.GetInt ("help") == 0) {
 
 			StartCoroutine (HelpCall ());
 
@@ -65,7 +65,7 @@ public class help : MonoBehaviour
 		}
 			
 			// for first timer mode apart framr help 
-			if (one.missionNo == 1 && !(PlayerPrefs.GetInt ("help1") != 0)) {
+			if (one.missionNo == 1 && PlayerPrefs.GetInt ("help1") == 0) {
 
 				PlayerPrefs.SetInt ("help1", 1);
 				helptime = true;
@@ -82,9 +82,9 @@ public class help : MonoBehaviour
 			// The hint label and sprite are set on every play of these missions, but the hint
 			// slides in only the first time.
 			hintsprite.spriteName = "bronz";
-			hintLebel.text = string.Empty + "bronze ball hit:3";
+			hintLebel.text = "bronze ball hit:3";
 
-			if (!(PlayerPrefs.GetInt ("help4") != 0)) {
+			if (PlayerPrefs.GetInt ("help4") == 0) {
 
 				StartCoroutine (HelpCall2());
 
@@ -104,9 +104,9 @@ public class help : MonoBehaviour
 
 
 			hintsprite.spriteName = "siliver";
-			hintLebel.text = string.Empty + "silver ball hit:5";
+			hintLebel.text = "silver ball hit:5";
 
-			if (!(PlayerPrefs.GetInt ("help7") != 0)) {
+			if (PlayerPrefs.GetInt ("help7") == 0) {
 				StartCoroutine (Hint ());
 				PlayerPrefs.SetInt ("help7", 1);
 			}
@@ -116,9 +116,9 @@ public class help : MonoBehaviour
 
 
 			hintsprite.spriteName = "gold";
-			hintLebel.text = string.Empty + "gold ball hit:10";
+			hintLebel.text = "gold ball hit:10";
 
-			if (!(PlayerPrefs.GetInt ("help10") != 0)) {
+			if (PlayerPrefs.GetInt ("help10") == 0) {
 				StartCoroutine (Hint ());
 				PlayerPrefs.SetInt ("help10", 1);
 			}
@@ -130,9 +130,9 @@ public class help : MonoBehaviour
 
 
 			hintsprite.spriteName = "skul";
-			hintLebel.text = string.Empty + "skull ball hit:-5";
+			hintLebel.text = "skull ball hit:-5";
 
-			if (!(PlayerPrefs.GetInt ("help19") != 0)) {
+			if (PlayerPrefs.GetInt ("help19") == 0) {
 				StartCoroutine (Hint ());
 				PlayerPrefs.SetInt ("help19", 1);
 			}

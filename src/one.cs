@@ -462,7 +462,7 @@ public class one : MonoBehaviour {
 
 			GameObject.Find ("mission 5").transform.GetChild (1).GetChild (0).GetComponent<UILabel> ().text ="25";
 
-			GameObject.Find ("mission 5").transform.GetChild (2).GetChild (0).GetComponent<UILabel> ().text = ""+PlayerPrefs.GetInt("SCORE05");;
+			GameObject.Find ("mission 5").transform.GetChild (2).GetChild (0).GetComponent<UILabel> ().text = ""+PlayerPrefs.GetInt("SCORE05");
 
 			GameObject.Find ("mission 5").transform.GetChild (3).GetChild (0).GetComponent<UILabel> ().text = ""+PlayerPrefs.GetInt("BESTSCORE05");
 			// mission 6
