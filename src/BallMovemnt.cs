@@ -17,7 +17,7 @@ public class BallMovemnt : MonoBehaviour {
 	void Start () {
 		// The player stands at (0, -1.99, -2.8); each lane ends just behind it.
 		float[] lanes = { -1f, 0f, 1f };
-		laneEnd = new Vector3 (lanes [Random.Range (0, 3)], -1.99f, -4f);
+		laneEnd = new Vector3 (lanes [Random.Range (0, lanes.Length)], -1.99f, -4f);
 	}
 
 	void Update () {

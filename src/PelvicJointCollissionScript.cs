@@ -240,7 +240,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                             Destroy(HitParticle, 2f);
                             // The root is reset to upright before the death trigger, so the death
                             // animation starts from the center pose.
-                            transform.root.rotation = Quaternion.Euler(0, 0, 0);
+                            transform.root.rotation = Quaternion.identity;
                             print("shoes++++");
                             transform.root.GetComponent<Animator>().SetTrigger("death");
                             // _camControl also stops rival spawning in RivalInstatiateScript.
@@ -265,7 +265,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
 
                             HitParticle = Instantiate(myParticle, col.contacts[0].point, Quaternion.identity);
                             Destroy(HitParticle, 2f);
-                            transform.root.rotation = Quaternion.Euler(0, 0, 0);
+                            transform.root.rotation = Quaternion.identity;
                             _camControl = true;
                             transform.root.GetComponent<Animator>().SetTrigger("death");
                         }
@@ -283,7 +283,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                         }
                         if (deathcount == 1)
                         {
-                            transform.root.rotation = Quaternion.Euler(0, 0, 0);
+                            transform.root.rotation = Quaternion.identity;
                             _camControl = true;
                             transform.root.GetComponent<Animator>().SetTrigger("death");
                         }
@@ -301,7 +301,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                         }
                         if (deathcount == 0)
                         {
-                            transform.root.rotation = Quaternion.Euler(0, 0, 0);
+                            transform.root.rotation = Quaternion.identity;
                             _camControl = true;
                             transform.root.GetComponent<Animator>().SetTrigger("death");
                         }
@@ -319,7 +319,7 @@ public class PelvicJointCollissionScript : MonoBehaviour {
                         }
                         if (deathcount == -1)
                         {
-                            transform.root.rotation = Quaternion.Euler(0, 0, 0);
+                            transform.root.rotation = Quaternion.identity;
                             _camControl = true;
                             transform.root.GetComponent<Animator>().SetTrigger("death");
                         }

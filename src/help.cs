@@ -169,7 +169,7 @@ IEnumerator HelpCall()
 
 		yield return new WaitForSeconds (0.1f);
 
-		iTween.MoveTo(gameObject,iTween.Hash("position",new Vector3(0f,0f,0f),"time",0.6f,"easetype",iTween.EaseType.easeOutBack));
+		iTween.MoveTo(gameObject,iTween.Hash("position",Vector3.zero,"time",0.6f,"easetype",iTween.EaseType.easeOutBack));
 
 
 		yield return new WaitForSeconds (0.7f);
@@ -231,7 +231,7 @@ IEnumerator HelpCall_1()
 
 		yield return new WaitForSeconds (0.6f);
 
-		iTween.MoveTo (help2box, iTween.Hash ("position", new Vector3 (0f, 0f, 0f), "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
+		iTween.MoveTo (help2box, iTween.Hash ("position", Vector3.zero, "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
 
 
 		yield return new WaitForSeconds (0.7f);

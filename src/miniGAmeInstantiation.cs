@@ -25,7 +25,7 @@ public class miniGAmeInstantiation : MonoBehaviour {
 		// in this loop pins loading start = don't call this object character
 		if (myobject == null && !minigameBal._stopRotation) {
 			// A new random pin spawns whenever the last one is destroyed, until the round stops.
-			myobject = Instantiate (objects[Random.Range(0, objects.Length)], new Vector3 (0, 0, 0 ), Quaternion.identity);
+			myobject = Instantiate (objects[Random.Range(0, objects.Length)], Vector3.zero, Quaternion.identity);
 
 		}
 

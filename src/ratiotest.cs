@@ -91,7 +91,7 @@ public class ratiotest : MonoBehaviour
     IEnumerator failcondition()
     {
         yield return new WaitForSeconds(0.1f);
-        iTween.MoveTo(objectforFail, iTween.Hash("position", new Vector3(0.0f, 0.0f, 0.0f), "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
+        iTween.MoveTo(objectforFail, iTween.Hash("position", Vector3.zero, "time", 0.6f, "easetype", iTween.EaseType.easeOutBack));
         yield return new WaitForSeconds(0.7f);
         popupfail = true;
     }
