@@ -95,11 +95,10 @@ public class PlayerWork : MonoBehaviour
             if (Input.GetMouseButtonDown(0))
             {
                 RaycastHit hitdown;
-                Ray sss;
-                sss = Camera.main.ScreenPointToRay(Input.mousePosition);//detect object 
+                Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);//detect object 
                 // A press counts only when it hits a collider named rightControl or leftControl
                 // within 100 units while not paused.
-                if (Physics.Raycast(sss, out hitdown, 100) && pause._forpause == false)
+                if (Physics.Raycast(ray, out hitdown, 100) && pause._forpause == false)
                 {
                     if (hitdown.collider.name == "rightControl")
                     {
@@ -134,11 +133,11 @@ public class PlayerWork : MonoBehaviour
             }//...........right and left touch.............
             // A side hit plays only while that side is held, and each detection flag is cleared so
             // it triggers once.
-            if (_forLeftBack == true && colDetectionforAnimation._leftCOntrol == true)
+            if (_forLeftBack == true && colDetectionforAnimation._leftControl == true)
             {
                 myanim.SetTrigger("lefthit");
                 _forLeftBack = false;
-                colDetectionforAnimation._leftCOntrol = false;
+                colDetectionforAnimation._leftControl = false;
             }
             else if (_forRightBack == true && colDetectionforAnimation._rightcontrol == true)
             {

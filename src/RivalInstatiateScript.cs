@@ -2,12 +2,12 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 public class RivalInstatiateScript : MonoBehaviour {
-    private GameObject Rivals;
+    private GameObject rival;
     public GameObject MyRivals1,MyRivals2,MyRivals3,MyRivals4, MyRivals5,MyRivals6;
     bool MYControl = false;
     public static bool _BallReady = false;
     int TotalRivals = 0;
-    int value;
+    int rivalIndex;
     int count;
     private List<GameObject> RivalsList = new List<GameObject>();
     Coroutine mycor = null;
@@ -21,7 +21,7 @@ public class RivalInstatiateScript : MonoBehaviour {
         RivalsList.Add(MyRivals4);
         RivalsList.Add(MyRivals5);
         RivalsList.Add(MyRivals6);
-        value = 0;
+        rivalIndex = 0;
         count = 0;
 
         if (ModeScript.mode == 1)
@@ -80,14 +80,14 @@ public class RivalInstatiateScript : MonoBehaviour {
         if (TotalRivals != 0)
         {
             yield return new WaitForSeconds(0);
-            Rivals = Instantiate(RivalsList[value], new Vector3(9, transform.position.y, 6), Quaternion.Euler(new Vector3(0, -90, 0)));
+            rival = Instantiate(RivalsList[rivalIndex], new Vector3(9, transform.position.y, 6), Quaternion.Euler(new Vector3(0, -90, 0)));
             TotalRivals--;
             // Rivals are spawned from the six prefabs in turn, and the index wraps from 5 back to
             // 0.
-            value++;
-            if (value >= RivalsList.Count)
+            rivalIndex++;
+            if (rivalIndex >= RivalsList.Count)
             {
-                value = 0;
+                rivalIndex = 0;
             }
         }
     }

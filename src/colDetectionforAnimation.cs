@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class colDetectionforAnimation : MonoBehaviour 
 {
-	public static bool _leftCOntrol ;
+	public static bool _leftControl ;
 	public static bool _rightcontrol ;
 	// this bool for the controling  right side balls or center or  left side
 
@@ -14,7 +14,7 @@ public class colDetectionforAnimation : MonoBehaviour
 
 	void Start () {
 		// bool default defining 
-		_leftCOntrol = false;
+		_leftControl = false;
 		_rightcontrol = false;
 		_centerControl = false;
 	
@@ -29,16 +29,16 @@ public class colDetectionforAnimation : MonoBehaviour
 	
 	}
 
-	void OnTriggerEnter(Collider wall)
+	void OnTriggerEnter(Collider ball)
 	{
 
 		// The flag stops a ball that crosses several zones from being tagged again; a missing
 		// BallMovemnt component throws here.
-		if(!wall.gameObject.GetComponent<BallMovemnt>()._forTriggerControl)
+		if(!ball.gameObject.GetComponent<BallMovemnt>()._forTriggerControl)
 		{
 
 
-		 wall.gameObject.GetComponent<BallMovemnt>()._forTriggerControl = true;
+		 ball.gameObject.GetComponent<BallMovemnt>()._forTriggerControl = true;
 			// condition for left side control
 		if (this.gameObject.CompareTag ("left ball det")) {
 			// A left ball counts as knocked back only while the player's left back-swing flag is
@@ -48,11 +48,11 @@ public class colDetectionforAnimation : MonoBehaviour
 
 
 
-				wall.gameObject.GetComponent<BallMovemnt> ()._left = true;
-				_leftCOntrol = wall.gameObject.GetComponent<BallMovemnt> ()._left;
+				ball.gameObject.GetComponent<BallMovemnt> ()._left = true;
+				_leftControl = ball.gameObject.GetComponent<BallMovemnt> ()._left;
 			} else {
 		
-				wall.gameObject.GetComponent<BallMovemnt> ()._left = false;
+				ball.gameObject.GetComponent<BallMovemnt> ()._left = false;
 			
 			}
 
@@ -62,9 +62,9 @@ public class colDetectionforAnimation : MonoBehaviour
 		} else if (this.gameObject.CompareTag ("center ball det")) {
 
 			// Center balls are tagged regardless of player state.
-			wall.gameObject.GetComponent<BallMovemnt> ()._center= true;
+			ball.gameObject.GetComponent<BallMovemnt> ()._center= true;
 
-			_centerControl = wall.gameObject.GetComponent<BallMovemnt> ()._center;
+			_centerControl = ball.gameObject.GetComponent<BallMovemnt> ()._center;
 				
 
 
@@ -83,11 +83,11 @@ public class colDetectionforAnimation : MonoBehaviour
 
 
 
-				wall.gameObject.GetComponent<BallMovemnt> ()._right = true;
-				_rightcontrol = wall.gameObject.GetComponent<BallMovemnt> ()._right;
+				ball.gameObject.GetComponent<BallMovemnt> ()._right = true;
+				_rightcontrol = ball.gameObject.GetComponent<BallMovemnt> ()._right;
 			} else {
 
-				wall.gameObject.GetComponent<BallMovemnt> ()._right = false;
+				ball.gameObject.GetComponent<BallMovemnt> ()._right = false;
 
 			}
 		}

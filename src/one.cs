@@ -12,7 +12,7 @@ public class one : MonoBehaviour {
 	/// This is a static counter that survives scene reloads within one run. It is used only to run
 	/// the mode 4 seeding in missioncontrol once per launch.
 	/// </summary>
-	public static int value;
+	public static int seedCount;
 	// Use this for initialization
 	void Start () {
 
@@ -678,16 +678,16 @@ public class one : MonoBehaviour {
 
 		}else if (PlayerPrefs.GetInt ("mode") == 4) {
 
-			// value is static, so it keeps its count across scene loads but returns to 0 when the
+			// seedCount is static, so it keeps its count across scene loads but returns to 0 when the
 			// app restarts. These four SCOREzaved_ keys are therefore written once per app launch,
 			// on the first mode 4 visit. Each launch replaces whatever those keys held with these
 			// fixed numbers.
-			if (value == 0) {
+			if (seedCount == 0) {
 				PlayerPrefs.SetInt ("SCOREzaved_34", 60);
 				PlayerPrefs.SetInt ("SCOREzaved_36", 60);
 				PlayerPrefs.SetInt ("SCOREzaved_38", 30);
 				PlayerPrefs.SetInt ("SCOREzaved_40", 60);
-				value += 1;
+				seedCount += 1;
 			}
 
 			// This prints the stored SCORE34 value to the Unity console each time mode 4 is
